@@ -48,5 +48,5 @@ namespace DevExpress.XtraReports.Service.Native.Services {
             Helper.ReplaceService<UrlResolver>(printingSystem, new XRServiceUrlResolver());
             Helper.ReplaceService<IClientBindingExportHelper>(printingSystem, new ReportClientBindingExportHelper());
         }
-   }
+    }
 }
